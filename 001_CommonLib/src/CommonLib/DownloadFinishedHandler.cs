@@ -1,0 +1,7 @@
+namespace CommonLib
+{
+	/// <summary>
+	/// Callback, который вызывается, когда закачка окончена.
+	/// </summary>
+	public delegate void DownloadFinishedHandler();
+}
