@@ -18,7 +18,11 @@ namespace WebProcessor
             get { return _instance; }
         }
 
-        private HTTPOperations() { }
+        private HTTPOperations()
+        {
+            // Windows code pages such as windows-1251 are known only once this provider is registered.
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+        }
 
         /// <summary>
         /// Returns the decoded body and leaves cookies from the response in cc. When cc is null, a
