@@ -789,7 +789,7 @@ namespace WebProcessor
             // with this exact case, scale the number; anything else is returned unscaled.
             double value = 0;
 
-            Regex regex = new Regex(@"(\d+,{0,1}\d+)*");
+            Regex regex = new Regex(@"(\d+,{0,1}\d*)*");
             Match m = regex.Match(p);
 
             if (m.Success)
