@@ -26,6 +26,7 @@ namespace Tests
             WebHeaderCollection headers = new WebHeaderCollection();
             headers.Add("User-Agent", "tester");
             headers.Add("Referer", "http://127.0.0.1/from");
+            headers.Add("Connection", "close");
             Assert.Equal("GET|tester|http://127.0.0.1/from|Basic a2V5|",
                 HTTPOperations.Instance.RequestSource(Url + "echo", headers, "Basic a2V5", ref cc));
 

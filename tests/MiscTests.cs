@@ -83,6 +83,9 @@ namespace Tests
 
             Assert.Equal(52093255.68, Misc.TotalBytes("49,68 Mb"), 2);
             Assert.Equal(5120, Misc.TotalBytes("5 Kb"));
+            Assert.Equal(52093255.68, Misc.TotalBytes("49.68 Mb"), 2);
+            Assert.Equal(5242880, Misc.TotalBytes("Size: 5 Mb"));
+            Assert.Equal(5120, Misc.TotalBytes("5 kb"));
             Assert.Equal(12, Misc.TotalBytes("12 b"));
         }
 
@@ -94,15 +97,19 @@ namespace Tests
             Assert.Null(Misc.EscapeByteArray(new byte[0]));
 
             string text = null;
-            Assert.True(HexProcessor.fromUTF8toString("%D0%AF+%41", ref text));
-            Assert.Equal("Я A", text);
+            Assert.True(HexProcessor.fromUTF8toString("%D0%AF+%41%2B", ref text));
+            Assert.Equal("Я A+", text);
             Assert.False(HexProcessor.fromUTF8toString(null, ref text));
 
-            Assert.True(HexProcessor.fromHexToAscii("a%20b+c", ref text));
-            Assert.Equal("a b c", text);
+            Assert.True(HexProcessor.fromHexToAscii("a%20b+c%2B", ref text));
+            Assert.Equal("a b c+", text);
             Assert.False(HexProcessor.fromHexToAscii(null, ref text));
 
             Assert.True(HexProcessor.fromHexToAsciiWithPref("a%41b", "%", ref text));
+            Assert.Equal("aAb", text);
+            Assert.True(HexProcessor.fromHexToAsciiWithPref("%D0%AF!", "%", ref text));
+            Assert.Equal("Я!", text);
+            Assert.True(HexProcessor.fromHexToAsciiWithPref("a\\x41b", "\\x", ref text));
             Assert.Equal("aAb", text);
             Assert.False(HexProcessor.fromHexToAsciiWithPref("a%zz", "%", ref text));
 

@@ -168,9 +168,9 @@ namespace WebProcessor
             }
 
             //получить ответ от сервера
-            HttpWebResponse response = HttpGen.Instance().GetResponse(request);
+            using HttpWebResponse response = HttpGen.Instance().GetResponse(request);
             // The body is always read as UTF-8, whatever charset the response declares.
-            StreamReader resStreamRead = new StreamReader(response.GetResponseStream(), System.Text.Encoding.UTF8);
+            using StreamReader resStreamRead = new StreamReader(response.GetResponseStream(), System.Text.Encoding.UTF8);
             htmlDoc = resStreamRead.ReadToEnd();
 
             resStreamRead.Close();

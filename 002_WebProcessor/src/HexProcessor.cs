@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Text;
 
 namespace WebProcessor
@@ -14,10 +15,10 @@ namespace WebProcessor
 
             try
             {
-                // UnescapeDataString decodes %XX as UTF-8 but leaves '+' alone. Because the
-                // replace runs afterwards, an escaped "%2B" also ends up as a space.
-                str = System.Uri.UnescapeDataString(hexCode);
-                str = str.Replace('+', ' ');
+                // UnescapeDataString decodes %XX as UTF-8 but leaves '+' alone, so '+' becomes a
+                // space first and an escaped "%2B" stays a plus.
+                str = hexCode.Replace('+', ' ');
+                str = System.Uri.UnescapeDataString(str);
             }
             catch
             {
@@ -61,17 +62,15 @@ namespace WebProcessor
             //перевод hex'ных значений в ASCII
             try
             {
-                // Each prefix is followed by two hex digits that are decoded on their own. The i
-                // += 2 plus the loop step skips three characters, which matches a one-character
-                // prefix: with "%", "a%41b" gives "aAb". A null prefix throws and returns false.
+                // Each prefix, of any length, is followed by two hex digits. Bytes of consecutive
+                // escapes are decoded together as UTF-8, so "%D0%AF" gives one character: with
+                // "%", "a%41b" gives "aAb". A null prefix throws and returns false.
                 asciiStr = "";
+                List<byte> escaped = new List<byte>();
 
                 for (int i = 0; i < hexCode.Length; i++)
                 {
-                    if (i + prefix.Length > hexCode.Length)
-                        break;
-
-                    if (hexCode.Substring(i, prefix.Length).Equals(prefix))    //если обнаружен префикс в строке
+                    if (i + prefix.Length <= hexCode.Length && hexCode.Substring(i, prefix.Length).Equals(prefix))    //если обнаружен префикс в строке
                     {
                         string substr = hexCode.Substring(i + prefix.Length, 2);
 
@@ -81,15 +80,18 @@ namespace WebProcessor
                             return false;
                         }
 
-                        asciiStr = asciiStr + System.Text.Encoding.UTF8.GetString(buf);   //перевести двухзначный hex-код в ASCII
-                        i += 2;
+                        escaped.AddRange(buf);   //байты подряд идущих hex-кодов переводятся вместе
+                        i += prefix.Length + 1;
                     }
                     else
                     {
+                        asciiStr = asciiStr + System.Text.Encoding.UTF8.GetString(escaped.ToArray());
+                        escaped.Clear();
                         asciiStr = asciiStr + hexCode.Substring(i, 1);      //если нет префикса, то следует просто добавить символ в строку
                     }
                 }
 
+                asciiStr = asciiStr + System.Text.Encoding.UTF8.GetString(escaped.ToArray());
                 return true;
             }
             catch
@@ -106,8 +108,8 @@ namespace WebProcessor
             //перевод hex'ных значений в ASCII
             try
             {
-                asciiStr = System.Uri.UnescapeDataString(hexCode);
-                asciiStr = asciiStr.Replace('+', ' ');
+                asciiStr = hexCode.Replace('+', ' ');
+                asciiStr = System.Uri.UnescapeDataString(asciiStr);
 
                 return true;
             }

@@ -30,7 +30,13 @@ namespace WebProcessor
                         request.Accept = collection[key];
                         break;
                     case "Connection":
-                        request.Connection = collection[key];
+                        // The Connection property rejects keep-alive and close; KeepAlive sends them.
+                        if (collection[key].ToLower().Contains("close"))
+                            request.KeepAlive = false;
+                        else if (collection[key].ToLower().Contains("keep-alive"))
+                            request.KeepAlive = true;
+                        else
+                            request.Connection = collection[key];
                         break;
                     // Date and Host are dropped. The host always comes from the request URI.
                     case "Date":
@@ -618,9 +624,9 @@ namespace WebProcessor
             // 99999000 ms is about 27.8 hours.
             request.Timeout = 99999000;
 
-            HttpWebResponse response = HttpGen.Instance().GetResponse(request);
+            using HttpWebResponse response = HttpGen.Instance().GetResponse(request);
             Stream stream = response.GetResponseStream();
-            BinaryReader binReader = new BinaryReader(stream);
+            using BinaryReader binReader = new BinaryReader(stream);
 
             byteSeq = binReader.ReadBytes(finalPos - startPos); //чтение последовательности байтов
 
@@ -785,11 +791,12 @@ namespace WebProcessor
         /// </summary>
         public static double TotalBytes(string p)
         {
-            // Binary units: "49,68 Mb" gives 49.68 × 1048576 = 52093255.68. Only "Mb" and "Kb",
-            // with this exact case, scale the number; anything else is returned unscaled.
+            // Binary units: "49,68 Mb" and "49.68 Mb" give 49.68 × 1048576 = 52093255.68. Only
+            // "Mb", "Kb" and "kb" scale the first number; anything else is returned unscaled, and
+            // text with no number gives 0.
             double value = 0;
 
-            Regex regex = new Regex(@"(\d+,{0,1}\d*)*");
+            Regex regex = new Regex(@"(\d+[,.]{0,1}\d*)");
             Match m = regex.Match(p);
 
             if (m.Success)
@@ -804,7 +811,7 @@ namespace WebProcessor
             {
                 value = ((value * 1024) * 1024);
             }
-            else if (p.Contains("Kb"))
+            else if (p.Contains("Kb") || p.Contains("kb"))
             {
                 value = value * 1024;
             }

@@ -17,7 +17,7 @@ namespace CommonLib
 			// lenient.
 			string[] sites = { "www.google.com" };
 
-			Ping pingSender = new Ping();
+			using Ping pingSender = new Ping();
 			PingReply reply = null;
 			int count = 0;
 
@@ -25,8 +25,8 @@ namespace CommonLib
 			{
 				foreach (string site in sites)
 				{
-					// A 30 ms timeout; a slower reply counts as a failure.
-					reply = pingSender.Send(site, 30);
+					// A 5 s timeout; a slower reply counts as a failure.
+					reply = pingSender.Send(site, 5000);
 					if (reply.Status != IPStatus.Success)
 					{
 						count++;
