@@ -162,9 +162,9 @@ namespace WebProcessor
         public static bool GetHtmlElement(string htmlDoc, string startExpr, string finalExpr, ref string htmlElement)
         {
             // The end index is not needed here, so it goes into a throwaway local.
-            int t = 0;
+            int finalExprPos = 0;
 
-            return GetHtmlElement(htmlDoc, startExpr, finalExpr, (int)0, ref htmlElement, ref t);
+            return GetHtmlElement(htmlDoc, startExpr, finalExpr, 0, ref htmlElement, ref finalExprPos);
         }
 
         /// <summary>
@@ -173,9 +173,9 @@ namespace WebProcessor
         /// </summary>
         public static bool GetHtmlElement(string htmlDoc, string startExpr, string finalExpr, int addPos, ref string htmlElement)
         {
-            int t = 0;
+            int finalExprPos = 0;
 
-            return GetHtmlElement(htmlDoc, startExpr, finalExpr, addPos, ref htmlElement, ref t);
+            return GetHtmlElement(htmlDoc, startExpr, finalExpr, addPos, ref htmlElement, ref finalExprPos);
         }
 
         /// <summary>

@@ -64,8 +64,8 @@ namespace CommonLib
 			try
 			{
 		   		// Disk is a drive name or root, for example "C" or "C:\\".
-		   		DriveInfo dirInfo = new DriveInfo(disk);
-		   		freeDiskSpace = dirInfo.AvailableFreeSpace;
+		   		DriveInfo driveInfo = new DriveInfo(disk);
+		   		freeDiskSpace = driveInfo.AvailableFreeSpace;
 			}
 			catch{}
 
